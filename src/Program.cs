@@ -1,0 +1,33 @@
+using System;
+using System.Diagnostics;
+
+namespace ConsoleApplication1
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+
+            // Unlike args, this array also holds the executable path first; that entry never
+            // matches the switch.
+            string[] command_line_args = Environment.GetCommandLineArgs();
+            foreach (string arg in command_line_args)
+            {
+                // Only the text between the first and second '=' is kept, so a path containing '='
+                // is cut short.
+                string[] String_array = arg.Split('=');
+                if (String_array[0].ToLower() == "/u" && String_array.Length > 1)
+                {
+                    // Quotes are removed so the path can be rewrapped in exactly one pair below.
+                    String file_path = String_array[1].Replace("\"", "");
+                    String system_dir = Environment.GetFolderPath(Environment.SpecialFolder.System);
+                    Process proc = new Process();
+                    proc.StartInfo.FileName = system_dir + "\\" + "msiexec.exe";
+                    proc.StartInfo.Arguments = " /i \"" + file_path + "\"";
+                    // Each matching switch starts its own process, and none is waited on.
+                    proc.Start();
+                }
+            }
+        }
+    }
+}
