@@ -13,9 +13,8 @@ namespace ConsoleApplication1
             string[] command_line_args = Environment.GetCommandLineArgs();
             foreach (string arg in command_line_args)
             {
-                // Only the text between the first and second '=' is kept, so a path containing '='
-                // is cut short.
-                string[] String_array = arg.Split('=');
+                // Split at the first '=' only, so a path may itself contain '='.
+                string[] String_array = arg.Split(new char[] { '=' }, 2);
                 if (String_array[0].ToLower() == "/u" && String_array.Length > 1)
                 {
                     // Quotes are removed so the path can be rewrapped in exactly one pair below.
