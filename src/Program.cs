@@ -14,11 +14,11 @@ namespace ConsoleApplication1
             foreach (string arg in command_line_args)
             {
                 // Split at the first '=' only, so a path may itself contain '='.
-                string[] String_array = arg.Split(new char[] { '=' }, 2);
-                if (String_array[0].ToLower() == "/u" && String_array.Length > 1)
+                string[] arg_parts = arg.Split(new char[] { '=' }, 2);
+                if (arg_parts[0].ToLower() == "/u" && arg_parts.Length > 1)
                 {
                     // Quotes are removed so the path can be rewrapped in exactly one pair below.
-                    String file_path = String_array[1].Replace("\"", "");
+                    String file_path = arg_parts[1].Replace("\"", "");
                     String system_dir = Environment.GetFolderPath(Environment.SpecialFolder.System);
                     Process proc = new Process();
                     proc.StartInfo.FileName = system_dir + "\\" + "msiexec.exe";
